@@ -1,0 +1,158 @@
+using UnityEngine;
+
+public class CelesteScript : MonoBehaviour
+{
+
+    public static int inspector;
+    public static Vector3 pos;
+    public static int iCurrentLine;
+
+    int i;
+
+    public static int iNumLines;
+
+    private string[] StringList = new string[9];
+
+    string sLine1;
+    string sLine2;
+    string sLine3;
+    string sLine4;
+    string sLine5;
+    string sLine6;
+    string sLine7;
+    string sLine8;
+
+    private Animator CurrentAnim;
+
+    // Inspector Use Only
+    public int inspector_observe;
+    public Vector3 pos_observe;
+
+    void Start()
+    {
+        inspector = 0;
+
+        if (Application.loadedLevel == 1)
+        {
+            iCurrentLine = 1;
+            iNumLines = 2;
+
+            sLine1 = " The small child stands silently,\n a vacant look on her face.";
+            sLine2 = " She seems distant.";
+            sLine3 = "";
+            sLine4 = "";
+            sLine5 = "";
+            sLine6 = "";
+            sLine7 = "";
+            sLine8 = "";
+
+        }
+        else if (Application.loadedLevel == 4)
+        {
+            iCurrentLine = 1;
+            iNumLines = 2;
+
+            sLine1 = " asdasd";
+            sLine2 = " sadsadsad";
+            sLine3 = "";
+            sLine4 = "";
+            sLine5 = "";
+            sLine6 = "";
+            sLine7 = "";
+            sLine8 = "";
+        }
+
+
+        else if (Application.loadedLevel == 35)
+        {
+            iCurrentLine = 1;
+            iNumLines = 2;
+
+            sLine1 = "If I promise to be alone\nfor forever...";
+            sLine2 = "Would you come back home\n...big sis?";
+            sLine3 = "";
+            sLine4 = "";
+            sLine5 = "";
+            sLine6 = "";
+            sLine7 = "";
+            sLine8 = "";
+
+        }
+
+        StringList[0] = sLine1;
+        StringList[1] = sLine2;
+        StringList[2] = sLine3;
+        StringList[3] = sLine4;
+        StringList[4] = sLine5;
+        StringList[5] = sLine6;
+        StringList[6] = sLine7;
+        StringList[7] = sLine8;
+        CurrentAnim = GetComponent<Animator>();
+
+        i = 0;
+    }
+
+    void OnTriggerEnter2D(Collider2D coll)
+    {
+        CurrentAnim.enabled = false;
+        inspector = 1;
+    }
+    void OnTriggerStay2D(Collider2D coll)
+    {
+        inspector = 1;
+    }
+
+    void OnTriggerExit2D(Collider2D coll)
+    {
+        CurrentAnim.enabled = true;
+        inspector = 0;
+        TextBoxScript.TextBoxTrue = 0;
+    }
+
+
+    void Update()
+    {
+
+        if (inspector == 1 && PlayerMainScript.iIsPlayerPaused == 1)
+        {
+            TextBoxScript.iCurrentLine = iCurrentLine;
+            TextBoxScript.iNumLines = iNumLines;
+            if (Input.GetKeyDown("x") || Input.GetButtonDown("Action"))
+            {
+                iCurrentLine += 1;
+                if (iCurrentLine > iNumLines)
+                {
+                    PlayerMainScript.talkSound.Stop();
+                    iCurrentLine = 1;
+                    TextBoxScript.TextBoxTrue = 0;
+                    inspector = 0;
+                }
+                else
+                {
+                    PlayerMainScript.talkSound.Play();
+                }
+
+            }
+        }
+
+        for (i = 0; i < iNumLines; i++)
+        {
+            if (iCurrentLine == (i + 1))
+            {
+                if (inspector == 1)
+                {
+                    TextBoxScript.tText = StringList[i];
+                }
+            }
+        }
+
+
+
+        pos = transform.position;
+
+        // Inspector Use Only
+        inspector_observe = inspector;
+        pos_observe = pos;
+    }
+
+}
