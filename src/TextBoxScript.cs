@@ -51,7 +51,7 @@ public class TextBoxScript : MonoBehaviour
 			PlayerMainScript.iIsPlayerPaused = 1; 
 			
 			// Set the position of the text box
-			transform.position = ObserveScript.pos + new Vector3(5, -5, 0);				
+			transform.position = ObserveObjectScript.pos + new Vector3(5, -5, 0);				
 		}
 		
 		// Text box set to false

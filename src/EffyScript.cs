@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class EffyScript : MonoBehaviour 
+{
+	public static Vector3 pos;
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		pos = transform.position;
+	}
+}
