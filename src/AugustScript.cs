@@ -79,10 +79,12 @@ public class AugustScript : MonoBehaviour
     {
         CurrentAnim.enabled = false;
         inspector = 1;
+        PlayerMainScript.bIsObservingObject = true;
     }
     void OnTriggerStay2D(Collider2D coll)
     {
         inspector = 1;
+        PlayerMainScript.bIsObservingObject = true;
     }
 
     void OnTriggerExit2D(Collider2D coll)
@@ -115,6 +117,11 @@ public class AugustScript : MonoBehaviour
                     PlayerMainScript.talkSound.Play();
                 }
             }
+        }
+        else if (inspector == 1 && (Input.GetKeyDown("x") || Input.GetButtonDown("Action")))
+        {
+            TextBoxScript.TextBoxTrue = 1;
+            PlayerMainScript.talkSound.Play();
         }
 
         for (i = 0; i < iNumLines; i++)

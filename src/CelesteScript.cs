@@ -96,10 +96,12 @@ public class CelesteScript : MonoBehaviour
     {
         CurrentAnim.enabled = false;
         inspector = 1;
+        PlayerMainScript.bIsObservingObject = true;
     }
     void OnTriggerStay2D(Collider2D coll)
     {
         inspector = 1;
+        PlayerMainScript.bIsObservingObject = true;
     }
 
     void OnTriggerExit2D(Collider2D coll)
@@ -133,6 +135,11 @@ public class CelesteScript : MonoBehaviour
                 }
 
             }
+        }
+        else if (inspector == 1 && (Input.GetKeyDown("x") || Input.GetButtonDown("Action")))
+        {
+            TextBoxScript.TextBoxTrue = 1;
+            PlayerMainScript.talkSound.Play();
         }
 
         for (i = 0; i < iNumLines; i++)

@@ -76,11 +76,13 @@ public class MonaeScript : MonoBehaviour
 	{
 		CurrentAnim.enabled = false;
 		inspector = 1;
+		PlayerMainScript.bIsObservingObject = true;
 	}
 	
 	void OnTriggerStay2D(Collider2D coll)
 	{
 		inspector = 1;
+		PlayerMainScript.bIsObservingObject = true;
 	}
 	
 	void OnTriggerExit2D(Collider2D coll)
@@ -124,6 +126,11 @@ public class MonaeScript : MonoBehaviour
 				else
 					PlayerMainScript.talkSound.Play();
 			}
+		}
+		else if (inspector == 1 && (Input.GetKeyDown("x") || Input.GetButtonDown("Action")))
+		{
+			TextBoxScript.TextBoxTrue = 1;
+			PlayerMainScript.talkSound.Play();
 		}
 		
 		// Assign the current string[] to the string[] which links to 

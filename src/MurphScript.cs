@@ -106,11 +106,13 @@ public class MurphScript : MonoBehaviour
 	{
 		CurrentAnim.enabled = false;
 		inspector = 1;
+		PlayerMainScript.bIsObservingObject = true;
 	}
 	
 	void OnTriggerStay2D(Collider2D coll)
 	{
 		inspector = 1;
+		PlayerMainScript.bIsObservingObject = true;
 	}
 	
 	void OnTriggerExit2D(Collider2D coll)
@@ -154,6 +156,11 @@ public class MurphScript : MonoBehaviour
 				else
 					PlayerMainScript.talkSound.Play();
 			}
+		}
+		else if (inspector == 1 && (Input.GetKeyDown("x") || Input.GetButtonDown("Action")))
+		{
+			TextBoxScript.TextBoxTrue = 1;
+			PlayerMainScript.talkSound.Play();
 		}
 		
 		// Assign the current string[] to the string[] which links to 
