@@ -112,10 +112,10 @@ public static class Game
 		if (level == 1 || level == 4 || level == 35)
 			Npc<CelesteScript>("Celeste", 6);
 
+		Add("ObserveObject").AddComponent<ObserveObjectScript>();
 		TextBoxScript textBox = Add("TextBox").AddComponent<TextBoxScript>();
 		textBox.CustomStyle = new GUIStyle();
 		textBox.CustomFont = new Font();
-		Add("ObserveObject").AddComponent<ObserveObjectScript>();
 	}
 
 	static void AddPlayer()
