@@ -12,7 +12,8 @@ public abstract class Play
 {
 	protected Play()
 	{
-		Application.persistentDataPath = Directory.CreateTempSubdirectory().FullName;
+		Application.persistentDataPath = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "platformer-tests")).FullName;
+		File.Delete(SaveFile);
 		PlayerMainScript.CheckPt = false;
 		PlayerMainScript.PreviousRoom = 0;
 	}
