@@ -130,7 +130,6 @@ public static class Game
 		Player.AddComponent<CircleCollider2D>();
 		Player.AddComponent<Animator>();
 		Player.AddComponent<Rigidbody2D>();
-		Player.AddComponent<SpriteRenderer>();
 		Sounds(Player, 9);
 	}
 

@@ -225,8 +225,10 @@ namespace UnityEngine
 
 		internal static void Call(Component component, string method, object value = null)
 		{
+			if (!(component is MonoBehaviour) || component.destroyed)
+				return;
 			MethodInfo info = component.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-			if (component is MonoBehaviour && !component.destroyed && info != null)
+			if (info != null)
 				info.Invoke(component, BindingFlags.DoNotWrapExceptions, null, info.GetParameters().Length == 0 ? null : new[] { value }, null);
 		}
 	}
