@@ -124,8 +124,13 @@ public static class Game
 		Player.AddComponent<PlayerMainScript>();
 		Player.AddComponent<Platformer2DUserControl>();
 		Player.AddComponent<PlatformerCharacter2D>();
-		Player.AddComponent<KeyboardPause>().enabled = false;
-		Player.AddComponent<ControllerPause>().enabled = false;
+		// The pause menus wait switched off in the state they open in, as the scene holds them.
+		KeyboardPause keyboard = Player.AddComponent<KeyboardPause>();
+		keyboard.pauseMenu = keyboard.pauseVisible = keyboard.paused = true;
+		keyboard.enabled = false;
+		ControllerPause controller = Player.AddComponent<ControllerPause>();
+		controller.pauseMenu = controller.pauseVisible = controller.paused = true;
+		controller.enabled = false;
 		Player.AddComponent<BoxCollider2D>();
 		Player.AddComponent<CircleCollider2D>();
 		Player.AddComponent<Animator>();

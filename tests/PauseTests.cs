@@ -20,6 +20,7 @@ public class PauseTests : Play
 		Start(1);
 		Frame("Escape");
 		Assert.True(Keyboard.enabled);
+		Frame();
 		Assert.Equal(0, Time.timeScale);
 		Assert.Equal(40, Drawn("RESUME GAME").fontSize);
 		Frame("S");
@@ -31,7 +32,9 @@ public class PauseTests : Play
 		Assert.Empty(Host.Drawn);
 		Frame("Pause");
 		Assert.True(Controller.enabled);
+		Frame();
 		Assert.True(Shows("PAUSED"));
+		Assert.Equal(0, Time.timeScale);
 		Frame("Escape");
 		Assert.False(Keyboard.enabled);
 		Frame("Pause");
@@ -148,9 +151,13 @@ public class PauseTests : Play
 	}
 
 	[Fact]
-	public void ControllerMenuScrollsByItsRangesAndConfirms()
+	public void ControllerMenuScrollsByItsRangesAndConfirmsAfterReopening()
 	{
 		Start(1);
+		Frame("Pause");
+		Frame();
+		Frame("Pause");
+		Frame();
 		Frame("Pause");
 		Frame("Y axis=-1", 43);
 		Assert.Equal(30, Drawn("CREDITS").fontSize);

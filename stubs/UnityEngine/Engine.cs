@@ -2,7 +2,8 @@
  * Stand-in for the Unity engine (not the engine itself): objects, components and the frame loop,
  * with only what the game's scripts and the other stand-ins call. Awake runs when a component is
  * added, Start once before a behaviour's first Update, Update and OnGUI only for enabled
- * behaviours of live objects, and messages are found by name, private ones too. A destroyed
+ * behaviours of live objects (one switched on during the Update pass starts and updates in the
+ * next frame), and messages are found by name, private ones too. A destroyed
  * object compares == null, as in the engine. There is no physics: the host reports contacts.
  * Host is the stand-in's own: the host program builds levels, feeds input and runs frames with it.
  */
@@ -175,7 +176,7 @@ namespace UnityEngine
 				Contact(change.a, change.b, change.touch ? "Enter" : "Exit");
 			}
 			changes.Clear();
-			foreach (MonoBehaviour behaviour in Behaviours())
+			foreach (MonoBehaviour behaviour in Behaviours().Where(b => b.enabled).ToList())
 			{
 				Begin(behaviour);
 				if (behaviour.enabled && !behaviour.destroyed)
