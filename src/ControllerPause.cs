@@ -226,7 +226,7 @@ public class ControllerPause : MonoBehaviour {
 		else
 			quitStyle.fontSize = 30;
 
-		if(optionsScroll <= 8 && optionsScroll > 0)
+		if(optionsScroll <= 8 && optionsScroll >= 0)
 		{
 			if(onMusicOff)
 			{
@@ -266,7 +266,7 @@ public class ControllerPause : MonoBehaviour {
 				optionSFXOffStyle.fontSize = 40;
 			}
 		}
-		if(optionsScroll > 17 || optionsScroll < 8)
+		if(optionsScroll > 17 || optionsScroll < 9)
 		{
 			if(onSFXOff)
 			{
@@ -357,7 +357,7 @@ public class ControllerPause : MonoBehaviour {
 					Application.Quit();
 				}
 			}
-			if (restartMenu) {
+			else if (restartMenu) {
 				if(restartNoStyle.fontSize == 40)
 				{
 					optionsScroll = 1;
@@ -373,7 +373,7 @@ public class ControllerPause : MonoBehaviour {
 					Application.LoadLevel(Application.loadedLevel);
 				}
 			}
-			if(mainMenu)
+			else if(mainMenu)
 			{
 				if(mainmenuNoStyle.fontSize == 40)
 				{
@@ -397,7 +397,7 @@ public class ControllerPause : MonoBehaviour {
 					Application.LoadLevel(0);
 				}
 			}
-			if(pauseMenu)
+			else if(pauseMenu)
 			{
 				if(resumeStyle.fontSize == 40)
 				{
@@ -434,7 +434,7 @@ public class ControllerPause : MonoBehaviour {
 					optionMenu = true;
 				}
 			}
-			if(optionMenu)
+			else if(optionMenu)
 			{
 				if(optionSFXOnStyle.fontSize != -1)
 				{

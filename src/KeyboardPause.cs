@@ -414,7 +414,7 @@ public class KeyboardPause : MonoBehaviour {
 					optionMenu = true;
 				}
 			}
-			if(optionMenu){
+			else if(optionMenu){
 				//music can only be toggled on its own while sfx are not muted
 				//Music
 				if(optionSFXOnStyle.fontSize != -1){

@@ -371,6 +371,7 @@ public class PlayerMainScript : MonoBehaviour {
 					GetComponent <KeyboardPause>().optionMenu = false;
 					GetComponent <KeyboardPause>().quitMenu = false;
 					GetComponent <KeyboardPause>().restartMenu = false;
+					GetComponent <KeyboardPause>().mainMenu = false;
 					GetComponent <KeyboardPause>().pauseMenu = true;
 					GetComponent <KeyboardPause>().pauseVisible = true;
 					GetComponent <KeyboardPause>().paused = true;
@@ -397,6 +398,7 @@ public class PlayerMainScript : MonoBehaviour {
 					GetComponent <ControllerPause>().optionMenu = false;
 					GetComponent <ControllerPause>().quitMenu = false;
 					GetComponent <ControllerPause>().restartMenu = false;
+					GetComponent <ControllerPause>().mainMenu = false;
 					GetComponent <ControllerPause>().pauseMenu = true;
 					GetComponent <ControllerPause>().pauseVisible = true;
 					GetComponent <ControllerPause>().paused = true;

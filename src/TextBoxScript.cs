@@ -194,6 +194,7 @@ public class TextBoxScript : MonoBehaviour
 			if(CutsceneTimer >= 1.0f)
 			{
 				PlayerCutsceneScript.talkSound.Play();
+				CutsceneTimer = 0;
 				CutsceneStep = 9;
 			}
 		}
@@ -230,6 +231,7 @@ public class TextBoxScript : MonoBehaviour
 			if(CutsceneTimer >= 0.25)
 			{
 				currentFlash.GetComponent<SpriteRenderer>().enabled = false;
+				CutsceneTimer = 0;
 				CutsceneStep = 12;
 			}
 		}
@@ -257,6 +259,7 @@ public class TextBoxScript : MonoBehaviour
 			if(CutsceneTimer >= 0.25)
 			{
 				currentFlash.GetComponent<SpriteRenderer>().enabled = false;
+				CutsceneTimer = 0;
 				PlayerCutsceneScript.talkSound.Play();
 				CutsceneStep = 14;
 			}
@@ -298,6 +301,7 @@ public class TextBoxScript : MonoBehaviour
 			if(CutsceneTimer >= 0.25)
 			{
 				currentFlash.GetComponent<SpriteRenderer>().enabled = false;
+				CutsceneTimer = 0;
 				CutsceneStep = 17;	
 			}
 		}
@@ -327,6 +331,7 @@ public class TextBoxScript : MonoBehaviour
 			if(CutsceneTimer >= 0.25)
 			{
 				currentFlash.GetComponent<SpriteRenderer>().enabled = false;
+				CutsceneTimer = 0;
 				CutsceneStep = 19;
 			}
 		}

@@ -87,6 +87,12 @@ public class PauseTests : Play
 		Choose(5);
 		Frame();
 		Assert.True(Shows("RETURN TO THE MAIN MENU?"));
+		Frame("Escape");
+		Frame("Escape");
+		Frame();
+		Assert.False(Shows("RETURN TO THE MAIN MENU?"));
+		Frame("S", 4);
+		Frame("Return");
 		Frame("S");
 		Frame("Return");
 		Assert.Equal(0, Application.loadedLevel);
@@ -135,6 +141,9 @@ public class PauseTests : Play
 		Frame("Return");
 		Frame();
 		Assert.Equal(40, Drawn("RESUME GAME").fontSize);
+		Frame("S", 3);
+		Frame("Return");
+		Assert.True(music.enabled);
 	}
 
 	[Fact]
@@ -177,8 +186,35 @@ public class PauseTests : Play
 		Frame("PauseMenuConfirm");
 		Frame();
 		Assert.Equal(40, Drawn("NO").fontSize);
+		Frame("PauseMenuConfirm");
+		Frame();
+		Assert.Equal(40, Drawn("RESUME GAME").fontSize);
+		Frame("Y axis=1", 2);
+		Frame("PauseMenuConfirm");
 		Frame("5th axis=-1", 8);
 		Frame("PauseMenuConfirm");
 		Assert.True(Host.Quit);
+	}
+
+	[Fact]
+	public void ControllerOptionsChangeOnlyTheChosenEntry()
+	{
+		Start(1);
+		AudioSource music = Get<AudioSource>("Jukebox");
+		Frame("Pause");
+		Frame("Y axis=-1", 26);
+		Frame("PauseMenuConfirm");
+		Frame("Y axis=1");
+		Frame("PauseMenuConfirm");
+		Frame("Y axis=-1", 26);
+		Frame("PauseMenuConfirm");
+		Assert.True(music.enabled);
+		Frame("Y axis=-1", 9);
+		Frame("Y axis=1");
+		Frame("PauseMenuConfirm");
+		Assert.False(music.enabled);
+		Assert.Equal(1, AudioListener.volume);
+		Frame("PauseMenuConfirm");
+		Assert.True(music.enabled);
 	}
 }
